@@ -138,6 +138,8 @@ namespace ExchangeRateQuery
             try
             {
                 progressBar.IsIndeterminate = true;
+                // The last result is cleared, so it is not shown as the answer to this query.
+                txtTarget.Text = string.Empty;
                 WebClient wc = new WebClient();
                 wc.Encoding = encoding;
                 // The amount is passed as the user state, so the completion handler can find the
@@ -165,13 +167,18 @@ namespace ExchangeRateQuery
         void webClient_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
         {
             string sCurrency = e.UserState as string;
-            // Reading Result throws if the download failed or was cancelled.
+            // Reading Result throws if the download failed, so the failure is shown instead.
+            if (e.Error != null)
+            {
+                progressBar.IsIndeterminate = false;
+                MessageBox.Show("查询失败，请稍后再试！", "提示：", MessageBoxButton.OK);
+                return;
+            }
             string returnStr = e.Result;
 
-            // The amount is inserted into the pattern as typed, so a '.' in it matches any
-            // character. The result is the third cell of the row whose first cell is the amount,
-            // and the middle cell holds the rate.
-            Regex reg = new Regex(@"\<td\>" + sCurrency + @"\<.td\>\<td\>(?<rate>[^<>]+)\<.td\>\<td\>(?<result>[^<>]+)\<.td\>\<.tr\>", RegexOptions.Compiled);
+            // The amount is escaped and matched as typed. The result is the third cell of the row
+            // whose first cell is the amount, and the middle cell holds the rate.
+            Regex reg = new Regex(@"\<td\>" + Regex.Escape(sCurrency) + @"\<.td\>\<td\>(?<rate>[^<>]+)\<.td\>\<td\>(?<result>[^<>]+)\<.td\>\<.tr\>", RegexOptions.Compiled);
             if (reg.IsMatch(returnStr))
             {
                 Match parseMatch = reg.Match(returnStr);

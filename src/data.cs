@@ -141,7 +141,7 @@ namespace ExchangeRateQuery
 "X SGD 新加坡元 Singapore Dollar\r\n" +
 "X SYP 叙利亚镑 Syrian Pound\r\n" +
 "Y INR 印度卢比 Indian Rupee\r\n" +
-"Y IDR 印度尼西亚卢比 (盾) Indonesian Rupiah\r\n" +
+"Y IDR 印度尼西亚卢比(盾) Indonesian Rupiah\r\n" +
 "Y IRR 伊朗里亚尔 Iran Rial\r\n" +
 "Y IQD 伊拉克第纳尔 Iraqi Dinar\r\n" +
 "Y ILS 以色列镑 Israeli Shekel\r\n" +

@@ -103,6 +103,13 @@ namespace ExchangeRateQuery.Tests
             var page = LastPage(Run("tap 选择源货币", "tap 美元", "tap 选择目标货币", "tap 人民币", "type txtSource 100", "tap 查询"));
             Assert.Contains("txtTarget: 710.0000\n", page);
             Assert.Contains("progressBar: stopped\n", page);
+            // An amount that is no pattern, and a site that can't be reached, don't close the app.
+            page = LastPage(Run("tap 选择源货币", "tap 美元", "tap 选择目标货币", "tap 人民币", "type txtSource 1(", "tap 查询", "tap 关于"));
+            Assert.StartsWith("== About ==", page);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort());
+            var screen = Run("tap 选择源货币", "tap 美元", "tap 选择目标货币", "tap 人民币", "type txtSource 100", "tap 查询", "tap 关于");
+            Assert.Contains("提示： 查询失败，请稍后再试！\n", screen);
+            Assert.StartsWith("== About ==", LastPage(screen));
         }
 
         [Fact]
