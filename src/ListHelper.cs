@@ -34,18 +34,18 @@ namespace ExchangeRateQuery
         /// </summary>
         public void InitList()
         {
-            CurrencyInfo city;
+            CurrencyInfo currency;
             // A row whose Chinese name contains a space does not line up with the pattern. Its
             // fields shift, and part of the name lands in the English field.
             MatchCollection matches = reg.Matches(data.HELPSTR);
             foreach (Match match in matches)
             {
-                city = new CurrencyInfo();
-                city.Category = match.Groups["Category"].Value;
-                city.Shorted = match.Groups["Shorted"].Value;
-                city.Chs = match.Groups["chs"].Value;
-                city.Eng = match.Groups["eng"].Value;
-                CurrencyList.Add(city);
+                currency = new CurrencyInfo();
+                currency.Category = match.Groups["Category"].Value;
+                currency.Shorted = match.Groups["Shorted"].Value;
+                currency.Chs = match.Groups["chs"].Value;
+                currency.Eng = match.Groups["eng"].Value;
+                CurrencyList.Add(currency);
             }
         }
     }
