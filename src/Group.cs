@@ -16,10 +16,10 @@ namespace ExchangeRateQuery
         /// The items are copied into a new list, so later changes to the source sequence do not
         /// reach the group.
         /// </summary>
-        public Group(string name, IEnumerable<T> Item)
+        public Group(string name, IEnumerable<T> items)
         {
             this.Title = name;
-            this.Items = new List<T>(Item);
+            this.Items = new List<T>(items);
         }
 
         /// <summary>
