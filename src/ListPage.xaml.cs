@@ -28,8 +28,8 @@ namespace ExchangeRateQuery
         /// </summary> 
         private void PhoneApplicationPage_Loaded(object sender, RoutedEventArgs e)
         {
-            // Groups are sorted by category key using ordinal-free string order. Items inside a
-            // group keep the order of the table.
+            // Groups are sorted by category key in the default, culture-sensitive string order.
+            // Items inside a group keep the order of the table.
             var GroupingItems =
             from r in App.listHelper.CurrencyList
             group r by r.Category into s
